@@ -473,6 +473,7 @@ namespace Beldevel.Lanteno.WifiConfig
             this.MaximizeBox = false;
             this.Name = "WifiConfigForm";
             this.Load += new System.EventHandler(this.FormMain_Load);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FormMain_FormClosing);
             this.pnlLanguage.ResumeLayout(false);
             this.pnlLanguage.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.numModuleAddress)).EndInit();

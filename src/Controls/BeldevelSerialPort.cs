@@ -24,6 +24,11 @@ namespace Beldevel.Lanteno.WifiConfig.Controls
         // 消息参数
         public string[] Paras { get; set; }
     }
+
+    /// <summary>
+    /// 消息处理委托
+    /// </summary>
+    public delegate void ProcessMsgEventHandler(object sender, MsgData e);
     #endregion
 
 
@@ -194,8 +199,6 @@ namespace Beldevel.Lanteno.WifiConfig.Controls
                     serialPortdevice.ReadTimeout = int.Parse(Resources.ReadTimeout);
                     serialPortdevice.WriteTimeout = int.Parse(Resources.WriteTimeout);
                     serialPortdevice.ReadBufferSize = readBufferSize;
-                    // A threshold of 1 raises DataReceived for every byte received.
-                    serialPortdevice.ReceivedBytesThreshold = 1;
                 }
                 // Open can throw, for example if the port is missing or in use. That exception
                 // reaches the caller without a msgOpenedPort report, and tryToClosePort keeps its
