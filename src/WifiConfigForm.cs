@@ -378,13 +378,13 @@ namespace Beldevel.Lanteno.WifiConfig
                     switch (e.Level)
                     {
                         case MsgLevel.Error:
-                            logSystem.SelectionColor = Color.Red;
+                            log.SelectionColor = Color.Red;
                             break;
                         case MsgLevel.Warning:
-                            logSystem.SelectionColor = Color.Yellow;
+                            log.SelectionColor = Color.Yellow;
                             break;
                         default:
-                            logSystem.SelectionColor =Color.FromArgb(0, 228,255);
+                            log.SelectionColor =Color.FromArgb(0, 228,255);
                             break;
                     }
                     log.AppendText(msg);
@@ -909,8 +909,10 @@ namespace Beldevel.Lanteno.WifiConfig
             // unchecked, so this one handler covers switching in both directions.
             LanguageUtils.Language = rdbCN.Checked;
             // Only the transmit-mode list is rebound on a language switch; the other lists keep
-            // the texts they were bound with.
+            // the texts they were bound with. The selected mode is kept across the rebinding.
+            object transmit = ddlTransmitSetting.SelectedValue;
             ddlTransmitSetting.DataSource = WifiToolConst.GetFixedTransmitType().List;
+            ddlTransmitSetting.SelectedValue = transmit;
         }
 
     }

@@ -15,7 +15,7 @@ namespace Beldevel.Lanteno.WifiConfig.Tests
             Assert.Equal((int)SpeedBAUD.BPS115200, device.UartBaud);
             Assert.Equal((int)SpeedAir.K19_2, device.AirSpeed);
             Assert.Equal(0x05, device.CHAN);
-            Assert.Equal((int)OptionFixedTransmitEN.Targeted, device.FixedTransmitEN);
+            Assert.Equal((int)OptionFixedTransmitEN.Directed, device.FixedTransmitEN);
             Assert.Equal((int)OptionWakeTime.ms500, device.WakeTime);
             Assert.Equal((int)OptionSendPower.dBm11, device.SendPower);
         }

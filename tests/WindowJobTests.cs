@@ -38,17 +38,21 @@ namespace Beldevel.Lanteno.WifiConfig.Tests
             using (var ui = new FormDriver())
             {
                 ui.Open(port);
+                ui.Get<ComboBox>("ddlTransmitSetting").SelectedValue = "192";
                 ui.Click("rdbEnglish");
                 Assert.Equal(En("lblToolName"), ui.Text("lblToolName"));
                 Assert.Equal(En("btnOpenCOM_CLOSE"), ui.Text("btnOpenCOM"));
                 Assert.Equal(En("lblHardInfo") + "HW-1.0", ui.Text("lblHardInfo"));
                 Assert.Equal(En("lblSoftInfo") + "SW-1.0", ui.Text("lblSoftInfo"));
+                // The chosen transmit mode survives the switch, and 0xC0 is directed in both languages.
+                Assert.Equal("192", ui.Value("ddlTransmitSetting"));
                 Assert.Equal("Directed", ui.Text("ddlTransmitSetting"));
 
                 ui.Click("rdbCN");
                 Assert.Equal(FormDriver.Texts.GetString("lblToolName_zh_CN"), ui.Text("lblToolName"));
                 Assert.Equal(FormDriver.Texts.GetString("lblHardInfo_zh_CN") + "HW-1.0", ui.Text("lblHardInfo"));
-                Assert.Equal("透明传输", ui.Text("ddlTransmitSetting"));
+                Assert.Equal("192", ui.Value("ddlTransmitSetting"));
+                Assert.Equal("定向传输", ui.Text("ddlTransmitSetting"));
             }
         }
 

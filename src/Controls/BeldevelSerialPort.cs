@@ -244,6 +244,7 @@ namespace Beldevel.Lanteno.WifiConfig.Controls
                 serialPortdevice.Close();
                 serialPortdevice.Dispose();
                 _isOpening = false;
+                MsgOut("msgClosedPort", Data.MsgLevel.Info, _portName);
                 _portName = "";
                 // Dispose above also fires serialPortdevice_Disposed, which calls OnClosed, so
                 // Closed can be raised twice on this path.
@@ -272,9 +273,6 @@ namespace Beldevel.Lanteno.WifiConfig.Controls
                 if (tryToClosePort)
                     return;
                 ClosePort(0);
-                // By now _portName has been cleared by ClosePort(int), so this message carries an
-                // empty name.
-                MsgOut("msgClosedPort", Data.MsgLevel.Info, _portName);
             }
         }
 

@@ -44,12 +44,12 @@ namespace Beldevel.Lanteno.WifiConfig.Data
 
     public enum OptionFixedTransmitEN : byte
     {
-        Directed = 0x40,
+        Transparent = 0x40,
         /// <summary>
         /// 0x40 and 0xC0 differ only in bit 7; the Chinese-named enum below holds the same two
         /// values.
         /// </summary>
-        Targeted = 0xC0,
+        Directed = 0xC0,
     }
 
     public enum OptionFixedTransmitCN : byte

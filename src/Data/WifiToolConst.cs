@@ -82,7 +82,7 @@ namespace Beldevel.Lanteno.WifiConfig.Data
             {
                 return FromEnum(typeof(OptionFixedTransmitCN), name => name, OptionFixedTransmitCN.透明传输);
             }
-            return FromEnum(typeof(OptionFixedTransmitEN), name => name, OptionFixedTransmitEN.Directed);
+            return FromEnum(typeof(OptionFixedTransmitEN), name => name, OptionFixedTransmitEN.Transparent);
         }
     }
 }
