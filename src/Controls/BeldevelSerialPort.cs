@@ -107,15 +107,15 @@ namespace Beldevel.Lanteno.WifiConfig.Controls
 
         private void serialPortdevice_ErrorReceived(object sender, SerialErrorReceivedEventArgs e)
         {
-            var ee = new MsgData();
-            ee.MsgContext = e.EventType.ToString();
-            ee.Level = MsgLevel.Error;
+            var data = new MsgData();
+            data.MsgContext = e.EventType.ToString();
+            data.Level = MsgLevel.Error;
             // The error text is the SerialError name, and Paras carries the port name. MsgID is
             // left null.
-            ee.Paras = new string[] { _portName };
+            data.Paras = new string[] { _portName };
             if (MsgReport != null)
             {
-                MsgReport(serialPortdevice, ee);
+                MsgReport(serialPortdevice, data);
             }
 
         }
@@ -293,25 +293,25 @@ namespace Beldevel.Lanteno.WifiConfig.Controls
         {
             var removedPorts = new List<string>();
 
-            var newList = GetPorts(false);
+            var cachedPorts = GetPorts(false);
             var newPorts = SerialPort.GetPortNames();
                 // When no ports are present, every cached name counts as removed. GetPorts(false)
                 // returns the cached list without refreshing it, so the result is measured against
                 // the last refresh.
                 if (newPorts == null || newPorts.Length < 1)
             {
-                removedPorts.AddRange(newList.ToArray());
+                removedPorts.AddRange(cachedPorts.ToArray());
                 return removedPorts;
             }
-            if (newList == null || newList.Count < 1)
+            if (cachedPorts == null || cachedPorts.Count < 1)
             {
                 return removedPorts;
             }
-            List<string> temp = new List<string>();
-            temp.AddRange(newPorts);
-            foreach (var item in newList)
+            List<string> currentPorts = new List<string>();
+            currentPorts.AddRange(newPorts);
+            foreach (var item in cachedPorts)
             {
-                if (!temp.Contains(item))
+                if (!currentPorts.Contains(item))
                 {
                     removedPorts.Add(item);
                 }
