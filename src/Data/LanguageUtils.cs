@@ -115,8 +115,6 @@ namespace Beldevel.Lanteno.WifiConfig.Data
             {
                 Thread.CurrentThread.CurrentUICulture = new CultureInfo("en");
             }
-            // This manager is created but not used; the texts come from GetMsg.
-            ResourceManager resources = new ResourceManager(typeof(Beldevel.Lanteno.WifiConfig.WifiConfigForm));
             foreach (Control control in languageList)
             {
                 // Info labels keep their value after the first ':' and take a translated prefix in
@@ -199,7 +197,7 @@ namespace Beldevel.Lanteno.WifiConfig.Data
                 {
                     if (control.Name.StartsWith("mbl") || control.Name.StartsWith("rmk"))
                     {
-                        control.Font = new System.Drawing.Font("宋体", 9F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134))); ;
+                        control.Font = new System.Drawing.Font("宋体", 9F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
                     }
                 }
             }
